@@ -70,6 +70,8 @@ namespace Yam.Microsoft.Translator.TranslatorService.Stubs {
     }
     
     /// <remarks/>
+    // Mono's dispatcher sends a thrown FaultException's reason only with exception details included.
+    [System.ServiceModel.ServiceBehaviorAttribute(IncludeExceptionDetailInFaults=true)]
     public class StandInService : ILanguageService {
         
         private static readonly string[] Languages = new string[] { "en", "de", "fr" };
@@ -191,7 +193,7 @@ namespace Yam.Microsoft.Translator.TranslatorService.Stubs {
         public string Speak(string appId, string text, string language, string format, string options) {
             Check(appId);
             System.Uri service = System.ServiceModel.OperationContext.Current.IncomingMessageHeaders.To;
-            return new System.Uri(service, string.Format("Speak?text={0}&language={1}&format={2}", Escape(text), Escape(language), Escape(format))).ToString();
+            return new System.Uri(service, string.Format("Speak?text={0}&language={1}&format={2}", Escape(text), Escape(language), Escape(format))).AbsoluteUri;
         }
         
         /// <remarks/>
